@@ -25,7 +25,7 @@ namespace NexusTradeManager
         /// </summary>
         private static readonly HttpClient client = new HttpClient();
 
-        private const string UrlVersionJson = "https://www.aggiornamenti.example/download/version.json";
+        private static string UrlVersionJson => Impostazioni.UrlAggiornamenti;
 
         /// <summary>
         /// Never throws: any network, JSON or parse failure leaves Disponibile false and the remote

@@ -9,8 +9,7 @@ namespace NexusTradeManager
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // PerMonitorV2 rescales the windows when moved between monitors with different DPI.
-            Application.SetHighDpiMode(HighDpiMode.PerMonitorV2);
+            // PerMonitorV2 DPI awareness comes from app.manifest, the net48 way.
         }
     }
 }

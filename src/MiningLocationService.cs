@@ -50,7 +50,7 @@ namespace NexusTradeManager
                 var lookupLune = await CaricaLookup("moons");
                 var lookupOrbite = await CaricaLookup("orbits");
 
-                var risposta = await client.GetStringAsync("https://api.uexcorp.uk/2.0/commodities");
+                var risposta = await client.GetStringAsync(Impostazioni.UrlUex + "commodities");
                 var root = JsonDocument.Parse(risposta).RootElement;
                 var data = root.GetProperty("data");
 
@@ -121,7 +121,7 @@ namespace NexusTradeManager
             var mappa = new Dictionary<int, string>();
             try
             {
-                var risposta = await client.GetStringAsync("https://api.uexcorp.uk/2.0/" + risorsa);
+                var risposta = await client.GetStringAsync(Impostazioni.UrlUex + risorsa);
                 var root = JsonDocument.Parse(risposta).RootElement;
                 var data = root.GetProperty("data");
                 foreach (var item in data.EnumerateArray())
@@ -154,7 +154,7 @@ namespace NexusTradeManager
             string? valore = el.GetString();
             if (string.IsNullOrWhiteSpace(valore)) return nomi;
 
-            foreach (var pezzo in valore.Split(',', System.StringSplitOptions.RemoveEmptyEntries))
+            foreach (var pezzo in valore.Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
             {
                 if (int.TryParse(pezzo.Trim(), out int id) && mappa.TryGetValue(id, out var nome))
                     if (!nomi.Contains(nome)) nomi.Add(nome);

@@ -15,7 +15,7 @@ namespace NexusTradeManager
 
         // Materiali esclusivi del Mining a Terra: non vengono aggiunti tra i materiali
         // UEX assenti da mining.json.
-        private static readonly HashSet<string> materialiSoloMiningATerra = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        internal static readonly HashSet<string> materialiSoloMiningATerra = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "Aphorite", "Beradom", "Carinite", "Dolivine", "Feynmaline", "Glacosite", "Hadanite", "Jaclium", "Janalite", "Sadaryx",
         };
@@ -26,7 +26,7 @@ namespace NexusTradeManager
             Materiali.Clear();
 
             // Failures here are not caught and reach the caller, unlike the later steps.
-            var json = await client.GetStringAsync("https://data.tradetool.example/mining/mining.json");
+            var json = await client.GetStringAsync(Impostazioni.UrlMining);
             var lista = JsonSerializer.Deserialize<List<MiningMaterial>>(json);
 
             // Entries with a Signature of 0 or less are dropped.

@@ -12,7 +12,7 @@ namespace NexusTradeManager
 
         public static async Task<string> GetCommodities()
         {
-            return await client.GetStringAsync("https://api.uexcorp.uk/2.0/commodities");
+            return await client.GetStringAsync(Impostazioni.UrlUex + "commodities");
         }
 
         public static async Task<string> GetCommodityPrices(string commodityName)
@@ -20,7 +20,7 @@ namespace NexusTradeManager
             // Names can hold spaces or symbols, so they are escaped before going into the query
             // string.
             string nameEncoded = Uri.EscapeDataString(commodityName);
-            return await client.GetStringAsync($"https://api.uexcorp.uk/2.0/commodities_prices?commodity_name={nameEncoded}");
+            return await client.GetStringAsync(Impostazioni.UrlUex + $"commodities_prices?commodity_name={nameEncoded}");
         }
         /// <summary>
         /// Returns the commodity name with the lowest id, not one ranked by price or volume; empty
@@ -61,24 +61,24 @@ namespace NexusTradeManager
 
         public static async Task<string> GetRefineriesCapacities()
         {
-            return await client.GetStringAsync("https://api.uexcorp.uk/2.0/refineries_capacities");
+            return await client.GetStringAsync(Impostazioni.UrlUex + "refineries_capacities");
         }
         /// <summary>
         /// Each refinery call returns the raw JSON body; parsing is left to the caller.
         /// </summary>
         public static async Task<string> GetRefineriesMethods()
         {
-            return await client.GetStringAsync("https://api.uexcorp.uk/2.0/refineries_methods");
+            return await client.GetStringAsync(Impostazioni.UrlUex + "refineries_methods");
         }
 
         public static async Task<string> GetRefineriesYields()
         {
-            return await client.GetStringAsync("https://api.uexcorp.uk/2.0/refineries_yields");
+            return await client.GetStringAsync(Impostazioni.UrlUex + "refineries_yields");
         }
 
         public static async Task<string> GetRefineriesAudits()
         {
-            return await client.GetStringAsync("https://api.uexcorp.uk/2.0/refineries_audits");
+            return await client.GetStringAsync(Impostazioni.UrlUex + "refineries_audits");
         }
     }
 }

@@ -25,7 +25,8 @@ namespace NexusTradeManager
             decimal prezzoAcquisto =
                 Convert.ToDecimal(dgvMateriali.Rows[e.RowIndex].Cells[2].Value);
 
-            string scuDisponibili = dgvMateriali.Rows[e.RowIndex].Cells[3].Value?.ToString();
+            // The cell reads "N - Disponibilità Acquisto": only the leading number is the stock.
+            string scuDisponibili = dgvMateriali.Rows[e.RowIndex].Cells[3].Value?.ToString()?.Split(' ')[0];
 
             decimal scuDisponibiliNumerici = 0;
 
@@ -555,7 +556,7 @@ namespace NexusTradeManager
             // The combo text is expected in the form "x - name", and the material name is the
             // second part. Text without the separator is ignored.
             string[] parti =
-                cmbStatMateriale.Text.Split(" - ");
+                cmbStatMateriale.Text.Split(new[] { " - " }, StringSplitOptions.None);
 
             if (parti.Length < 2)
                 return;

@@ -1,8 +1,6 @@
-using ExtractorWpf;
 using LiveChartsCore;
 using LiveChartsCore.SkiaSharpView;
 using LiveChartsCore.SkiaSharpView.Painting;
-using NexusSC;
 using ScottPlot;
 using ScottPlot.WinForms;
 using SkiaSharp;

@@ -11,7 +11,7 @@ namespace NexusTradeManager
         /// positive sell price, each taken from any terminal, so the two can come from different
         /// places.
         /// </summary>
-        private async void btnRicerca_Click()
+        private async void btnAggiungi_Click(object sender, EventArgs e)
         {
             // A null result means no material matched the typed text. The search stops before any
             // request is sent.
@@ -146,7 +146,7 @@ namespace NexusTradeManager
         /// Ranks every refinery that reports a capacity by its estimated refined yield for the
         /// chosen raw material and quality.
         /// </summary>
-        private async void btnCalcolaRaffinazione_Click()
+        private async void btnCalcolaRaffinazione_Click(object sender, EventArgs e)
         {
             var stima = new k();
             dgvRaffinerie.Rows.Clear();
@@ -271,7 +271,7 @@ namespace NexusTradeManager
         /// Builds a top-20 list of materials by unit profit, only counting terminals whose buy
         /// stock and sell stock can each take the whole target load.
         /// </summary>
-        private async void btnCalcolaRotte_Click()
+        private async void btnRotte_Click(object sender, EventArgs e)
         {
             dgvRotte.Rows.Clear();
             // Text that does not parse falls back to 96 SCU.

@@ -201,7 +201,7 @@ namespace NexusTradeManager
 
                 statisticheGiaCaricate = true;
 
-                await CaricaStatisticheComplete();
+                await m_graficiStatistichePaths();
             }
 
             if (tabControl1.SelectedTab == tabPageCalcolatore)
@@ -415,7 +415,7 @@ namespace NexusTradeManager
 
             // Both loaders run synchronously in the constructor. The refining data is loaded
             // later, in frmMain_Load.
-            CaricaMaterialiUEX();
+            CaricaMateriali();
 
             CaricaMaterialiStatistiche();
         }
@@ -558,7 +558,8 @@ namespace NexusTradeManager
         /// </summary>
         private int Scala(int valorePixel96Dpi)
         {
-            float fattore = DeviceDpi / 96f;
+            using Graphics grafica = CreateGraphics();
+            float fattore = grafica.DpiX / 96f;
             return (int)Math.Round(valorePixel96Dpi * fattore);
         }
 
@@ -715,7 +716,7 @@ namespace NexusTradeManager
             // width and grows downward.
             lblInfoMetodoRaffinazione.MaximumSize = new Size(Scala(420), 0);
             lblInfoMetodoRaffinazione.Text =
-                $"Resa: {FormattaRating(metodo.resaPct)}   Costo: {FormattaRating(metodo.costo)}   Velocità: {FormattaRating(metodo.velocita)}\n" +
+                $"Resa: {GetRatingStars(metodo.resaPct)}   Costo: {GetRatingStars(metodo.costo)}   Velocità: {GetRatingStars(metodo.velocita)}\n" +
                 $"Fonte: {FonteMetodiRaffinazione}";
         }
 
