@@ -8,7 +8,7 @@ cd "$(dirname "$0")"
 modo="${1:-start}"
 
 # Mono, the drawing library of its Windows Forms, a virtual display and SQLite, from Debian.
-if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || [ ! -e /usr/lib/libgdiplus.so ] || ! ldconfig -p | grep -q libsqlite3.so.0; then
+if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || [ ! -e /usr/lib/libgdiplus.so ] || ! ldconfig -p | grep libsqlite3.so.0 >/dev/null; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb libgdiplus libsqlite3-0 >/dev/null
 fi
