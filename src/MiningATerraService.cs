@@ -22,21 +22,15 @@ namespace NexusTradeManager
                 })
                 .ToList();
 
-            try
+            // Carica non lancia eccezioni: senza UEX la mappa e' vuota e la location resta "N/D".
+            var locazioni = await MiningLocationService.Carica();
+            foreach (var m in materiali)
             {
-                var locazioni = await MiningLocationService.Carica();
-                foreach (var m in materiali)
+                if (locazioni.TryGetValue(m.Materiale, out var info))
                 {
-                    if (locazioni.TryGetValue(m.Materiale, out var info))
-                    {
-                        m.Location = info.Breve;
-                        m.LocationCompleta = info.Completa;
-                    }
+                    m.Location = info.Breve;
+                    m.LocationCompleta = info.Completa;
                 }
-            }
-            catch
-            {
-                // UEX non raggiunto: la location resta "N/D".
             }
 
             return materiali;
