@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace NexusTradeManager
 {
     /// <summary>
@@ -16,22 +14,6 @@ namespace NexusTradeManager
                    "Download: " + info.UrlDownload)
         {
             btnOk.Text = "Chiudi";
-
-            var btnScarica = new Button
-            {
-                Name = "btnScarica",
-                Text = "Scarica",
-                BackColor = Color.FromArgb(0, 120, 215),
-                ForeColor = Color.White,
-                FlatStyle = FlatStyle.Flat,
-                Location = new Point(335, 375),
-                Size = new Size(100, 32),
-                Enabled = !string.IsNullOrWhiteSpace(info.UrlDownload)
-            };
-            btnScarica.FlatAppearance.BorderSize = 0;
-            // Opens the download page in the default browser.
-            btnScarica.Click += (s, e) => Process.Start(info.UrlDownload);
-            Controls.Add(btnScarica);
         }
     }
 }

@@ -38,6 +38,12 @@ namespace NexusTradeManager.Tests
             Assert.Contains("Ultima versione: 1.3.0", avviso);
             Assert.Contains("Nuovi dati di raffinazione", avviso);
             Assert.Contains("Download: http://127.0.0.1:8765/download/", avviso);
+
+            // Each of the notice's buttons only closes it: none may end the program.
+            using var notizia = new FrmAggiornamentoDisponibile(Aiuto.Completa(AggiornamentoService.Controlla()));
+            foreach (Button pulsante in notizia.Controls.OfType<Button>())
+                Aiuto.Evento(pulsante, "OnClick", EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, notizia.DialogResult);
         }
 
         [Fact]
