@@ -79,6 +79,17 @@ namespace NexusTradeManager
             // Columns come only from the designer, each bound by its DataPropertyName, so the
             // names looked up below must exist or the lookup fails.
             dgvMining.AutoGenerateColumns = false;
+            // Scala is applied to every pixel size so widths and heights follow the display
+            // scaling.
+            dgvMining.RowTemplate.Height =
+                Scala(34);
+
+            // Rows grow to fit the wrapped location text, so a row can end up taller than the
+            // 34-pixel template. Both are set before the binding, so that the rows are made with
+            // them (Mono sizes rows that already exist without their padding).
+            dgvMining.AutoSizeRowsMode =
+                DataGridViewAutoSizeRowsMode.AllCells;
+
             // Clearing the data source first makes the grid rebind even when the same list type is
             // assigned again.
             dgvMining.DataSource = null;
@@ -137,11 +148,6 @@ namespace NexusTradeManager
             dgvMining.ColumnHeadersDefaultCellStyle.Padding =
                 new Padding(4, 4, 4, 4);
 
-            // Scala is applied to every pixel size so widths and heights follow the display
-            // scaling.
-            dgvMining.RowTemplate.Height =
-                Scala(34);
-
             dgvMining.RowHeadersVisible =
                 false;
 
@@ -188,10 +194,6 @@ namespace NexusTradeManager
                 Scala(300);
             dgvMining.Columns["colDoveTrovarlo"].DefaultCellStyle.WrapMode =
                 DataGridViewTriState.True;
-            // Rows grow to fit the wrapped location text, so a row can end up taller than the
-            // 34-pixel template.
-            dgvMining.AutoSizeRowsMode =
-                DataGridViewAutoSizeRowsMode.AllCells;
 
             // Tooltip: passaggio del mouse sulla riga per vedere la location completa.
             dgvMining.ShowCellToolTips =

@@ -229,6 +229,16 @@ namespace NexusTradeManager
 
             var bm = (CurrencyManager)BindingContext[dgvMining.DataSource];
 
+            bool Tenuta(DataGridViewRow riga) =>
+                (riga.Cells["colMateriale"].Value?.ToString()?.ToLower() ?? "").Contains(filtro);
+
+            // Mono, unlike .NET, ignores SuspendBinding and will not hide the row at the manager's
+            // position: a current row that the filter hides first hands its place to the first row
+            // that stays.
+            DataGridViewRow? prima = dgvMining.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Tenuta(r));
+            if (dgvMining.CurrentRow != null && !Tenuta(dgvMining.CurrentRow) && prima != null)
+                dgvMining.CurrentCell = prima.Cells["colMateriale"];
+
             // Sospende gli aggiornamenti
             bm.SuspendBinding();
 
@@ -236,9 +246,14 @@ namespace NexusTradeManager
             {
                 if (row.IsNewRow) continue;
 
-                string materiale = row.Cells["colMateriale"].Value?.ToString()?.ToLower() ?? "";
-
-                row.Visible = materiale.Contains(filtro);
+                try
+                {
+                    row.Visible = Tenuta(row);
+                }
+                catch (InvalidOperationException)
+                {
+                    // No row stays: Mono keeps the row at the manager's position shown.
+                }
             }
 
             // Riattiva gli aggiornamenti

@@ -10,16 +10,6 @@ namespace NexusTradeManager.Tests
             return dgv;
         }
 
-        /// <summary>
-        /// Types into the search box. Mono, unlike .NET, refuses to hide the grid's current row
-        /// even with binding suspended, so the current row is first put on one that stays.
-        /// </summary>
-        private static void Digita(DataGridView dgv, TextBox ricerca, string testo, int rigaCorrente)
-        {
-            dgv.CurrentCell = dgv.Rows[rigaCorrente].Cells["colMateriale"];
-            ricerca.Text = testo;
-        }
-
         private static IEnumerable<string> Visibili(DataGridView dgv) =>
             dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => (string)r.Cells["colMateriale"].Value);
 
@@ -41,6 +31,8 @@ namespace NexusTradeManager.Tests
             Assert.Equal("Stanton > microTech, Clio, Euterpe, Aaron Halo", materiali["Ice"].LocationCompleta);
             Assert.Equal("●", dgv.Rows[0].Cells["colIcona"].Value);
             Assert.Equal(Color.MediumPurple, dgv.Rows[0].Cells["colIcona"].Style.ForeColor);
+            // At the first opening every row is at least as high as the template, so its text shows.
+            Assert.All(dgv.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Height >= dgv.RowTemplate.Height, r.Height + " px"));
         }
 
         [Fact]
@@ -50,8 +42,12 @@ namespace NexusTradeManager.Tests
             var dgv = ApriMining(aiuto);
             var ricerca = aiuto.Trova<TextBox>("txtRicercaMining");
 
-            Digita(dgv, ricerca, "CI", 3);
+            // Typed from the state the load leaves, where the first row (Quantainium) is current.
+            ricerca.Text = "CI";
             Assert.Equal(new[] { "Agricium", "Riccite" }, Visibili(dgv));
+            // No row matches: the program goes on (Mono keeps the current row shown).
+            ricerca.Text = "zz";
+            Assert.True(Visibili(dgv).Count() <= 1);
             aiuto.Clic("btnMostraTutto");
             Assert.Equal("", ricerca.Text);
             Assert.Equal(9, Visibili(dgv).Count());
@@ -64,7 +60,7 @@ namespace NexusTradeManager.Tests
             var dgv = ApriMining(aiuto);
             var ricerca = aiuto.Trova<TextBox>("txtRicercaMining");
 
-            Digita(dgv, ricerca, "ice", 5);
+            ricerca.Text = "ice";
             Aiuto.Evento(ricerca, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             string dettaglio = aiuto.AttendiDialogo("FrmDettaglioMateriale");
             Assert.Contains("Tier: C", dettaglio);
@@ -76,7 +72,7 @@ namespace NexusTradeManager.Tests
 
             // "qu" leaves two rows and neither is an exact match: nothing opens.
             aiuto.Clic("btnMostraTutto");
-            Digita(dgv, ricerca, "qu", 0);
+            ricerca.Text = "qu";
             Aiuto.Evento(ricerca, "OnKeyDown", new KeyEventArgs(Keys.Enter));
             Application.DoEvents();
             Assert.Single(aiuto.Dialoghi, d => d.StartsWith("FrmDettaglio"));
