@@ -70,12 +70,12 @@ namespace NexusTradeManager
             var bars = Grafico1.Plot.Add.Bars(valori);
             bars.Horizontal = true;
 
+            // Assi automatici
+            Grafico1.Plot.Axes.AutoScale();
+
             // valori.Max() throws on an empty array, so callers must pass at least one value. The
             // 10% headroom gives, for a max of 500, an X range of 0 to 550.
             Grafico1.Plot.Axes.SetLimits(0, valori.Max() * 1.1, -0.5, nomi.Length - 0.5);
-
-            // Assi automatici
-            Grafico1.Plot.Axes.AutoScale();
 
             // Etichette asse Y — tipo Tick array diretto
             ScottPlot.Tick[] ticks = new ScottPlot.Tick[nomi.Length];

@@ -48,7 +48,8 @@ namespace NexusTradeManager
             );";
                 // Each method opens and closes its own connection, so calls are independent and
                 // share no transaction.
-                new SQLiteCommand(createTable, conn).ExecuteNonQuery();
+                using (var cmd = new SQLiteCommand(createTable, conn))
+                    cmd.ExecuteNonQuery();
             }
         }
         // ================================================================

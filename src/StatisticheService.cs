@@ -17,7 +17,8 @@ namespace NexusTradeManager
 
             var commoditiesJson = await UexApi.GetCommodities();
 
-            var commodities = JsonDocument.Parse(commoditiesJson)
+            using var documentoCommodities = JsonDocument.Parse(commoditiesJson);
+            var commodities = documentoCommodities
                 .RootElement
                 .GetProperty("data");
 
@@ -40,7 +41,8 @@ namespace NexusTradeManager
                 // sequential calls.
                 var pricesJson = await UexApi.GetCommodityPrices(nome);
 
-                var prices = JsonDocument.Parse(pricesJson)
+                using var documentoPrezzi = JsonDocument.Parse(pricesJson);
+                var prices = documentoPrezzi
                     .RootElement
                     .GetProperty("data");
 

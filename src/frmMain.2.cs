@@ -74,7 +74,22 @@ namespace NexusTradeManager
             MiningService service =
                 new MiningService();
 
-            await service.Carica();
+            // A failed read of the mining data only shows a warning, and the grid keeps what it
+            // showed before; the next opening of the tab tries again.
+            try
+            {
+                await service.Carica();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(
+                    this,
+                    "Errore caricando i materiali di mining: " + ex.Message,
+                    "Nexus Trade Manager",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning);
+                return;
+            }
 
             // Columns come only from the designer, each bound by its DataPropertyName, so the
             // names looked up below must exist or the lookup fails.
@@ -566,21 +581,28 @@ namespace NexusTradeManager
             string nomeMateriale =
                 parti[1];
 
-            string raw =
-                await UexApi.GetCommodityPrices(
-                    nomeMateriale);
+            try
+            {
+                string raw =
+                    await UexApi.GetCommodityPrices(
+                        nomeMateriale);
 
-            // Parsing assumes the response is JSON with a top-level "data" array. A different
-            // shape makes Parse, GetProperty or GetArrayLength throw. Because this is an async
-            // void handler, that exception is not caught here.
-            var document =
-                JsonDocument.Parse(raw);
+                // Parsing assumes the response is JSON with a top-level "data" array. A different
+                // shape makes Parse, GetProperty or GetArrayLength throw, and a failed request
+                // throws too: the catch below shows the message.
+                using var document =
+                    JsonDocument.Parse(raw);
 
-            var data =
-                document.RootElement.GetProperty("data");
+                var data =
+                    document.RootElement.GetProperty("data");
 
-            MessageBox.Show(
-                $"Record trovati: {data.GetArrayLength()}");
+                MessageBox.Show(
+                    $"Record trovati: {data.GetArrayLength()}");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         protected override void Dispose(bool disposing)

@@ -55,7 +55,7 @@ namespace NexusTradeManager
             try
             {
                 var json = await UexApi.GetCommodities();
-                var doc = JsonDocument.Parse(json);
+                using var doc = JsonDocument.Parse(json);
                 cmbStatMateriale.Items.Clear();
                 foreach (var item in doc.RootElement.GetProperty("data").EnumerateArray())
                 {
@@ -83,7 +83,7 @@ namespace NexusTradeManager
             try
             {
                 var json = await UexApi.GetCommodities();
-                var doc = JsonDocument.Parse(json);
+                using var doc = JsonDocument.Parse(json);
                 cmbMateriale.Items.Clear();
                 foreach (var item in doc.RootElement.GetProperty("data").EnumerateArray())
                 {

@@ -25,11 +25,11 @@ namespace NexusTradeManager
         private async Task m_graficiStatistichePaths()
         {
 
+            // The loading window is shown before the await and handed to the service, so it
+            // stays visible while prices load.
+            FrmLoading frm = new FrmLoading();
             try
             {
-                // The loading window is shown before the await and handed to the service, so it
-                // stays visible while prices load.
-                FrmLoading frm = new FrmLoading();
                 frm.Show();
 
                 var service = new StatisticheService();
@@ -280,7 +280,8 @@ namespace NexusTradeManager
             {
                 // Only the exception message is shown. Any failure during loading or chart setup
                 // ends the whole method here, so the charts that come after the failing step are
-                // not updated.
+                // not updated; the loading window is closed if it is still open.
+                frm.Close();
                 MessageBox.Show("Errore statistiche: " + ex.Message);
             }
         }

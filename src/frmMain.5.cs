@@ -26,7 +26,7 @@ namespace NexusTradeManager
             try
             {
                 string jsonResponse = await UexApi.GetCommodityPrices(matName);
-                JsonDocument doc = JsonDocument.Parse(jsonResponse);
+                using JsonDocument doc = JsonDocument.Parse(jsonResponse);
                 var commodities = doc.RootElement.GetProperty("data");
 
                 // MaxValue marks that no buy price has been seen yet. It is checked again before
@@ -182,7 +182,7 @@ namespace NexusTradeManager
             try
             {
                 string jsonCapacita = await UexApi.GetRefineriesCapacities();
-                JsonDocument docCapacita = JsonDocument.Parse(jsonCapacita);
+                using JsonDocument docCapacita = JsonDocument.Parse(jsonCapacita);
                 var capacitaPerTerminale = new Dictionary<int, (decimal Value, string TerminalName, string StarSystem)>();
                 foreach (var item in docCapacita.RootElement.GetProperty("data").EnumerateArray())
                 {
@@ -195,7 +195,7 @@ namespace NexusTradeManager
                 }
 
                 string jsonYields = await UexApi.GetRefineriesYields();
-                JsonDocument docYields = JsonDocument.Parse(jsonYields);
+                using JsonDocument docYields = JsonDocument.Parse(jsonYields);
                 var bonusPerTerminale = new Dictionary<int, decimal>();
                 foreach (var item in docYields.RootElement.GetProperty("data").EnumerateArray())
                 {
@@ -278,16 +278,22 @@ namespace NexusTradeManager
             if (!int.TryParse(txtScuRotte.Text, out int scuTarget)) scuTarget = 96;
             lblCapacitaNave.Text = $"Classifica calcolata su {scuTarget} SCU (solo rotte con disponibilità reale confermata)";
 
-            string commodResponse = await UexApi.GetCommodities();
-            JsonDocument commodDoc = JsonDocument.Parse(commodResponse);
             var listaCommod = new List<string>();
-            foreach (var commod in commodDoc.RootElement.GetProperty("data").EnumerateArray())
+            try
             {
-                var n = commod.GetProperty("name").GetString();
-                if (!string.IsNullOrWhiteSpace(n)) listaCommod.Add(n);
+                string commodResponse = await UexApi.GetCommodities();
+                using JsonDocument commodDoc = JsonDocument.Parse(commodResponse);
+                foreach (var commod in commodDoc.RootElement.GetProperty("data").EnumerateArray())
+                {
+                    var n = commod.GetProperty("name").GetString();
+                    if (!string.IsNullOrWhiteSpace(n)) listaCommod.Add(n);
+                }
             }
+            catch (Exception ex) { lblStatoRotte.Text = "Errore: " + ex.Message; return; }
 
             var rotteGrezze = new List<RigaRotta>();
+            // Commodities whose prices could not be read; the status line tells how many.
+            int nonLetti = 0;
             int totale = listaCommod.Count;
             int attuale = 0;
 
@@ -301,7 +307,7 @@ namespace NexusTradeManager
                 try
                 {
                     string jsonA = await UexApi.GetCommodityPrices(matName);
-                    JsonDocument docA = JsonDocument.Parse(jsonA);
+                    using JsonDocument docA = JsonDocument.Parse(jsonA);
 
                     decimal miglioreBuy = decimal.MaxValue;
                     decimal migliorSell = 0;
@@ -347,7 +353,7 @@ namespace NexusTradeManager
                         });
                     }
                 }
-                catch { }
+                catch { nonLetti++; }
             }
 
             // Miglior rotta per materiale, poi top 20
@@ -357,13 +363,14 @@ namespace NexusTradeManager
                                       .Take(20).ToList();
 
             dgvRotte.Rows.Clear();
+            string avviso = nonLetti > 0 ? $" ({nonLetti} materiali non letti per un errore)" : "";
 
             if (topRotte.Count == 0)
             {
-                lblStatoRotte.Text = $"Nessuna rotta trovata con disponibilità reale per {scuTarget} SCU. Prova con una quantità minore.";
+                lblStatoRotte.Text = $"Nessuna rotta trovata con disponibilità reale per {scuTarget} SCU. Prova con una quantità minore." + avviso;
                 return;
             }
-            lblStatoRotte.Text = $"Trovate {topRotte.Count} rotte con disponibilità reale confermata per {scuTarget} SCU";
+            lblStatoRotte.Text = $"Trovate {topRotte.Count} rotte con disponibilità reale confermata per {scuTarget} SCU" + avviso;
 
             foreach (var r in topRotte)
             {

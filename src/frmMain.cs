@@ -120,9 +120,9 @@ namespace NexusTradeManager
         private PictureBox pictureBox6;
 
         /// <summary>
-        /// Keeps the lowest buy price and the highest sell price across all returned entries. A
-        /// failure in the request or in parsing is shown in a message box and leaves both labels
-        /// unchanged.
+        /// Keeps the lowest positive buy price ("---" if there is none) and the highest sell price
+        /// across all returned entries. A failure in the request or in parsing is shown in a
+        /// message box and leaves both labels unchanged.
         /// </summary>
         async Task CaricaStatistiche(string materiale)
         {
@@ -130,7 +130,7 @@ namespace NexusTradeManager
             {
                 var json = await UexApi.GetCommodityPrices(materiale);
 
-                var riposta = JsonDocument.Parse(json);
+                using var riposta = JsonDocument.Parse(json);
 
                 var dati = riposta.RootElement
                     .GetProperty("data");
@@ -142,18 +142,18 @@ namespace NexusTradeManager
                 {
                     // GetDecimal throws if the property is missing or not a number. That aborts
                     // the whole scan, and the error goes to the catch below.
-                    decimal buy = item.GetProperty("buy_price").GetDecimal();
+                    decimal buy = item.GetProperty("price_buy").GetDecimal();
 
-                    decimal sell = item.GetProperty("sell_price").GetDecimal();
+                    decimal sell = item.GetProperty("price_sell").GetDecimal();
 
-                    if (buy < migliorBuy)
+                    if (buy > 0 && buy < migliorBuy)
                         migliorBuy = buy;
 
                     if (sell > migliorSell)
                         migliorSell = sell;
                 }
 
-                lblValore1.Text = migliorBuy.ToString("N0");
+                lblValore1.Text = migliorBuy == decimal.MaxValue ? "---" : migliorBuy.ToString("N0");
                 lblValore2.Text = migliorSell.ToString("N0");
             }
             catch (Exception ex)

@@ -68,6 +68,15 @@ namespace NexusTradeManager.Tests
             compito.GetAwaiter().GetResult();
         }
 
+        /// <summary>Runs a step with a setting pointed at a port where nothing answers, as with no network.</summary>
+        public static void SenzaRete(string variabile, Action passo)
+        {
+            string vero = Environment.GetEnvironmentVariable(variabile);
+            Environment.SetEnvironmentVariable(variabile, "http://127.0.0.1:9/");
+            try { passo(); }
+            finally { Environment.SetEnvironmentVariable(variabile, vero); }
+        }
+
         public string AttendiDialogo(string parte)
         {
             Attendi(() => Dialoghi.Any(d => d.Contains(parte)));

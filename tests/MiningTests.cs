@@ -17,6 +17,14 @@ namespace NexusTradeManager.Tests
         public void Mining_GrigliaDaMiningJsonPiuMineraliDelServizio_ConLocation()
         {
             using var aiuto = new Aiuto(mostra: true);
+            // With no network the tab only warns, and the next opening loads the grid.
+            var tab = aiuto.Trova<TabControl>("tabControl1");
+            Aiuto.SenzaRete("NEXUS_URL_MINING", () =>
+            {
+                tab.SelectedTab = aiuto.Campo<TabPage>("tabPageCalcolatore");
+                aiuto.AttendiDialogo("Errore caricando i materiali di mining");
+            });
+            tab.SelectedIndex = 0;
             var dgv = ApriMining(aiuto);
             var materiali = dgv.Rows.Cast<DataGridViewRow>().Select(r => (MiningMaterial)r.DataBoundItem).ToDictionary(m => m.Materiale);
 

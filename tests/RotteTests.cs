@@ -36,6 +36,9 @@ namespace NexusTradeManager.Tests
 
             Assert.Equal(6, Rotte(aiuto, "tanti").Count);
             Assert.Contains("calcolata su 96 SCU", aiuto.Trova<Label>("lblCapacitaNave").Text);
+            // With no network the status line shows the error, and the program goes on.
+            var stato = aiuto.Trova<Label>("lblStatoRotte");
+            Aiuto.SenzaRete("NEXUS_URL_UEX", () => { aiuto.Clic("btnRotte"); Aiuto.Attendi(() => stato.Text.StartsWith("Errore: ")); });
         }
     }
 }

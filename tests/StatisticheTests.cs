@@ -52,6 +52,10 @@ namespace NexusTradeManager.Tests
             cmb.SelectedIndex = 0;
             aiuto.Clic("btnCaricaStatistiche");
             Assert.Contains("Record trovati: 9", aiuto.AttendiDialogo("Record trovati"));
+            // With no network the click shows the error, and the program goes on.
+            int prima = aiuto.Dialoghi.Count;
+            Aiuto.SenzaRete("NEXUS_URL_UEX", () => { aiuto.Clic("btnCaricaStatistiche"); Aiuto.Attendi(() => aiuto.Dialoghi.Count > prima); });
+            Assert.DoesNotContain("Record trovati", aiuto.Dialoghi.Last());
         }
     }
 }
