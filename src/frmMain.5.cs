@@ -148,7 +148,7 @@ namespace NexusTradeManager
         /// </summary>
         private async void btnCalcolaRaffinazione_Click(object sender, EventArgs e)
         {
-            var stima = new k();
+            var stima = new StimaResa();
             dgvRaffinerie.Rows.Clear();
             string materiale = cmbMaterialeRaffinazione.Text;
             // Il nome digitato "Quantanium" viene normalizzato in "Quantainium"
@@ -254,9 +254,9 @@ namespace NexusTradeManager
                 else
                     lblMetodiInfo.Text = $"Resa base stimata: {0.80m:P0} (range tipico 70-90%, fonti community non ufficiali) " + "+ bonus/malus raffineria. La qualità scanner non è ufficialmente confermata influire sulla resa SCU - verifica sempre la quotazione esatta al terminal in game prima di procedere.";
 
-                // The estimate for each refinery comes from stima.eo, and the results are ranked
+                // The estimate for each refinery comes from stima.Calcola, and the results are ranked
                 // by that estimate, highest first.
-                var risultati = raffinerie.Select(stima.eo).OrderByDescending(r => r.ResaStimata).ToList();
+                var risultati = raffinerie.Select(stima.Calcola).OrderByDescending(r => r.ResaStimata).ToList();
                 foreach (var r in risultati)
                 {
                     // Positive bonuses get an explicit + sign. Negative values already carry their

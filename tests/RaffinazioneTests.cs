@@ -89,10 +89,10 @@ namespace NexusTradeManager.Tests
         public void StimaResa_SommataOMoltiplicata()
         {
             var raffineria = ("T", "S", 10m, 50m, 1, true);
-            var additiva = new k { scuGrezzi = 200, fattoreBase = 0.80m, usaBonusAdditivo = true };
-            Assert.Equal(180m, additiva.eo(raffineria).ResaStimata);
-            var reale = new k { scuGrezzi = 200, fattoreBase = 0.20m, usaBonusAdditivo = false };
-            var riga = reale.eo(raffineria);
+            var additiva = new StimaResa { scuGrezzi = 200, fattoreBase = 0.80m, usaBonusAdditivo = true };
+            Assert.Equal(180m, additiva.Calcola(raffineria).ResaStimata);
+            var reale = new StimaResa { scuGrezzi = 200, fattoreBase = 0.20m, usaBonusAdditivo = false };
+            var riga = reale.Calcola(raffineria);
             Assert.Equal(44m, riga.ResaStimata);
             Assert.Equal(("T", "S", 10m, 50m, true), (riga.Terminal, riga.Sistema, riga.Bonus, riga.Capacita, riga.BonusConosciuto));
         }

@@ -2,9 +2,9 @@ namespace NexusTradeManager
 {
     /// <summary>
     /// Refining estimate for the Raffinazione tab: btnCalcolaRaffinazione_Click fills the raw SCU,
-    /// the base yield and the bonus rule, then maps every refinery through eo.
+    /// the base yield and the bonus rule, then maps every refinery through Calcola.
     /// </summary>
-    internal class k
+    internal class StimaResa
     {
         public decimal scuGrezzi;
         public decimal fattoreBase;
@@ -22,7 +22,7 @@ namespace NexusTradeManager
             public decimal ResaStimata { get; set; }
         }
 
-        public RigaResa eo((string Terminal, string Sistema, decimal Bonus, decimal Capacita, int IdTerminal, bool BonusConosciuto) raffineria)
+        public RigaResa Calcola((string Terminal, string Sistema, decimal Bonus, decimal Capacita, int IdTerminal, bool BonusConosciuto) raffineria)
         {
             decimal resa = usaBonusAdditivo
                 ? scuGrezzi * (fattoreBase + raffineria.Bonus / 100m)
