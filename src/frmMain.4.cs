@@ -19,10 +19,10 @@ namespace NexusTradeManager
     {
 
         // =========================================================
-        // GRAFICI PATHS
+        // GRAFICI STATISTICHE
 
 
-        private async Task m_graficiStatistichePaths()
+        private async Task CaricaStatisticheComplete()
         {
 
             // The loading window is shown before the await and handed to the service, so it

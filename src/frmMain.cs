@@ -201,7 +201,7 @@ namespace NexusTradeManager
 
                 statisticheGiaCaricate = true;
 
-                await m_graficiStatistichePaths();
+                await CaricaStatisticheComplete();
             }
 
             if (tabControl1.SelectedTab == tabPageCalcolatore)
