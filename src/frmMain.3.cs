@@ -15,7 +15,7 @@ namespace NexusTradeManager
         /// Per-method yield fractions, case-insensitive by method name: 0.14m means 14 units out of
         /// 100.
         /// </summary>
-        private static readonly Dictionary<string, decimal> resaRealeCostructionMaterialPerMetodo = new(StringComparer.OrdinalIgnoreCase) { { "Kazen Winnowing", 0.14m }, { "Cormack Method", 0.14m }, { "XCR Reaction", 0.14m }, { "Dinyx Solventation", 0.20m }, { "Ferron Exchange", 0.20m }, { "Pyrometric Chromalysis", 0.20m }, { "Thermonatic Deposition", 0.17m }, { "Electrostarolysis", 0.17m }, { "Gaskin Process", 0.17m } };
+        private static readonly Dictionary<string, decimal> resaRealeConstructionMaterialPerMetodo = new(StringComparer.OrdinalIgnoreCase) { { "Kazen Winnowing", 0.14m }, { "Cormack Method", 0.14m }, { "XCR Reaction", 0.14m }, { "Dinyx Solventation", 0.20m }, { "Ferron Exchange", 0.20m }, { "Pyrometric Chromalysis", 0.20m }, { "Thermonatic Deposition", 0.17m }, { "Electrostarolysis", 0.17m }, { "Gaskin Process", 0.17m } };
         private static readonly HashSet<string> materialiSenzaQualita = new(StringComparer.OrdinalIgnoreCase) { "Construction Material Rubble", "Construction Material Pebbles", "Construction Material Salvage" };
         /// <summary>
         /// Each entry rates a method on volume, instability and resistance; the combo shows the
@@ -120,7 +120,7 @@ namespace NexusTradeManager
                 metodiRaffinazione.Clear();
                 metodiRaffinazione.AddRange(metodiRaffinazioneWiki);
                 foreach (var metodo in metodiRaffinazione)
-                    cmbMetodoRaffinazione.Items.Add(metodo.Item1);
+                    cmbMetodoRaffinazione.Items.Add(metodo.nome);
                 if (cmbMetodoRaffinazione.Items.Count > 0)
                     cmbMetodoRaffinazione.SelectedIndex = 0;
             }

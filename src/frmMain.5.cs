@@ -231,7 +231,7 @@ namespace NexusTradeManager
                 // A measured base yield is used only when the material is in materialiSenzaQualita
                 // and the selected method has a known factor. Anything else falls back to an 80%
                 // base with an additive bonus.
-                if (materialiSenzaQualita.Contains(materiale) && resaRealeCostructionMaterialPerMetodo.TryGetValue(cmbMetodoRaffinazione.Text, out decimal fattoreBase))
+                if (materialiSenzaQualita.Contains(materiale) && resaRealeConstructionMaterialPerMetodo.TryGetValue(cmbMetodoRaffinazione.Text, out decimal fattoreBase))
                 {
                     resaReale = true;
                     stima.fattoreBase = fattoreBase;

@@ -130,9 +130,9 @@ namespace NexusTradeManager
             {
                 var json = await UexApi.GetCommodityPrices(materiale);
 
-                using var riposta = JsonDocument.Parse(json);
+                using var risposta = JsonDocument.Parse(json);
 
-                var dati = riposta.RootElement
+                var dati = risposta.RootElement
                     .GetProperty("data");
 
                 decimal migliorBuy = decimal.MaxValue;
