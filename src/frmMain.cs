@@ -682,14 +682,7 @@ namespace NexusTradeManager
                 // Does nothing when the news has already been seen.
                 if (!NovitaService.DaMostrare()) return;
 
-                using var form = new FrmNovita(
-                    "1.2.8",
-                    "• Aggiornati i rating dei metodi di raffinazione (Cormack, Dinyx, ecc.) con dati del 9 settembre 2026, verificati post patch 4.10.1 - la maggior parte dei metodi aveva Costo/Velocità cambiati rispetto ai dati precedenti\n\n" +
-                    "• Confermato: nessun nuovo materiale minabile introdotto dalla 4.10 (i cambiamenti riguardano moduli laser e capacità cargo)\n\n" +
-                    "• Corretto bug nel tab Trading: location di vendita reali (Gaslight, Endgame, GrimHEX) escluse per errore ora tornano visibili\n\n" +
-                    "• Nuova sezione Construction Material nel tab Raffinazione, con resa reale verificata in game per ogni metodo\n\n" +
-                    "• Formula di resa dei minerali normali rivista: base 80% + bonus/malus raffineria (sommato, non moltiplicato)\n\n" +
-                    "• Controllo automatico di nuovi aggiornamenti ad ogni avvio");
+                using var form = new FrmNovita(NovitaService.VersioneNovita, NovitaService.TestoNovita);
                 form.ShowDialog(this);
                 // Marked as shown only after the dialog closes. If showing it throws, it is not
                 // marked and will appear again on the next start.
