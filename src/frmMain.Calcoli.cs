@@ -254,8 +254,8 @@ namespace NexusTradeManager
                 else
                     lblMetodiInfo.Text = $"Resa base stimata: {0.80m:P0} (range tipico 70-90%, fonti community non ufficiali) " + "+ bonus/malus raffineria. La qualità scanner non è ufficialmente confermata influire sulla resa SCU - verifica sempre la quotazione esatta al terminal in game prima di procedere.";
 
-                // The estimate for each refinery comes from stima.Calcola, and the results are ranked
-                // by that estimate, highest first.
+                // The estimate for each refinery comes from stima.Calcola, and the results are
+                // ranked by that estimate, highest first.
                 var risultati = raffinerie.Select(stima.Calcola).OrderByDescending(r => r.ResaStimata).ToList();
                 foreach (var r in risultati)
                 {
